@@ -239,6 +239,11 @@ namespace Infragistics.Win.UltraWinGrid
             return flat[rowIndex].Band.Columns[Columns[columnIndex].Name];
         }
 
+        private static string Text(UltraGridColumn column, object value)
+        {
+            return column.Style == ColumnStyle.Date && TryParseDate(value, out DateTime date) ? date.ToString("yyyyMMdd") : Convert.ToString(value);
+        }
+
         private static bool TryParseDate(object value, out DateTime date)
         {
             date = DateTime.MinValue;
@@ -274,9 +279,10 @@ namespace Infragistics.Win.UltraWinGrid
             CommitUserValue(flat[e.RowIndex].Cells[Columns[e.ColumnIndex].Name], e.Value);
         }
 
-        /// <summary>A user's committed edit: into the data row, then AfterCellUpdate.</summary>
+        /// <summary>A user's committed edit that changes the value: into the data row, then AfterCellUpdate.</summary>
         private void CommitUserValue(UltraGridCell cell, object value)
         {
+            if (Text(cell.Column, cell.Value) == Text(cell.Column, value)) return;
             try
             {
                 cell.Value = value;
