@@ -81,7 +81,7 @@ namespace GALNEREX.Tests
         }
 
         protected static Action<Form> Press(DialogResult result) => f => f.DialogResult = result;
-        protected static readonly Action<Form> Ok = Press(DialogResult.OK), Yes = Press(DialogResult.Yes), No = Press(DialogResult.No);
+        protected static readonly Action<Form> Ok = Press(DialogResult.OK), Yes = Press(DialogResult.Yes), No = Press(DialogResult.No), Cancel = Press(DialogResult.Cancel);
 
         /// <summary>In a code help popup: searches for the text, then picks the row of that code.</summary>
         protected Action<Form> Pick(string search, string code, List<string> listed = null) => f =>
