@@ -201,9 +201,10 @@ namespace Infragistics.Win.UltraWinGrid
             syncing = true;
             try
             {
+                EndEdit();
                 flat = rows;
-                base.RowCount = 0;
-                base.RowCount = rows.Count;
+                RowCount = rows.Count;
+                Invalidate();
             }
             finally { syncing = false; }
             if (activeRow != null && !flat.Contains(activeRow))

@@ -60,11 +60,16 @@ namespace GALNEREX.Common.clsLib
             grdList.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) Choose(); };
 
             txtSrhTxt.Text = srhCond ?? "";
-            Search();
         }
 
         /// <summary>고른 행</summary>
         public DataRow SelectedRow { get; private set; }
+
+        protected override void OnLoad(System.EventArgs e)
+        {
+            base.OnLoad(e);
+            Search();
+        }
 
         private void Search()
         {
