@@ -238,7 +238,7 @@ namespace AppServer
     {
         static void Main(string[] args)
         {
-            string prefix = args.Length > 0 ? args[0] : ConfigurationManager.AppSettings["Prefix"] ?? "http://127.0.0.1:8787/";
+            string prefix = args.Length > 0 ? args[0] : ConfigurationManager.AppSettings["Prefix"];
             string seed = args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.xml");
             var server = new Server(seed);
             server.Start(prefix);

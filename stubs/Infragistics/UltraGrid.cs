@@ -240,7 +240,7 @@ namespace Infragistics.Win.UltraWinGrid
             return flat[rowIndex].Band.Columns[Columns[columnIndex].Name];
         }
 
-        private static string Text(UltraGridColumn column, object value)
+        private static string ValueText(UltraGridColumn column, object value)
         {
             return column.Style == ColumnStyle.Date && TryParseDate(value, out DateTime date) ? date.ToString("yyyyMMdd") : Convert.ToString(value);
         }
@@ -283,7 +283,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>A user's committed edit that changes the value: into the data row, then AfterCellUpdate.</summary>
         private void CommitUserValue(UltraGridCell cell, object value)
         {
-            if (Text(cell.Column, cell.Value) == Text(cell.Column, value)) return;
+            if (ValueText(cell.Column, cell.Value) == ValueText(cell.Column, value)) return;
             try
             {
                 cell.Value = value;
