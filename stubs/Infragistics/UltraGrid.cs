@@ -195,7 +195,8 @@ namespace Infragistics.Win.UltraWinGrid
                     foreach (DataRowView child in drv.CreateChildView(band1.Relation)) rows.Add(Row(child, band1, row));
                 }
             }
-            foreach (DataRow gone in rowMap.Keys.Where(k => !rows.Any(r => r.DataRow == k)).ToList()) rowMap.Remove(gone);
+            var shown = new HashSet<DataRow>(rows.Select(r => r.DataRow));
+            foreach (DataRow gone in rowMap.Keys.Where(k => !shown.Contains(k)).ToList()) rowMap.Remove(gone);
 
             int oldIndex = flat.IndexOf(activeRow);
             syncing = true;
@@ -327,7 +328,7 @@ namespace Infragistics.Win.UltraWinGrid
             base.OnCellFormatting(e);
             if (e.RowIndex < 0 || e.RowIndex >= flat.Count) return;
             UltraGridRow row = flat[e.RowIndex];
-            UltraGridColumn c = row.Band.Columns[Columns[e.ColumnIndex].Name];
+            UltraGridColumn c = BandColumn(e.RowIndex, e.ColumnIndex);
             HAlign align = c.CellAppearance.TextHAlign;
             e.CellStyle.Alignment = align == HAlign.Center ? DataGridViewContentAlignment.MiddleCenter
                 : align == HAlign.Right ? DataGridViewContentAlignment.MiddleRight : DataGridViewContentAlignment.MiddleLeft;
@@ -369,7 +370,8 @@ namespace Infragistics.Win.UltraWinGrid
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
         {
             base.OnCellPainting(e);
-            if (e.RowIndex < 0 || e.RowIndex >= flat.Count || !(BandColumn(e.RowIndex, e.ColumnIndex).EditorComponent is UltraWinEditors.UltraTextEditor editor) || editor.ButtonsRight.Count == 0) return;
+            UltraWinEditors.UltraTextEditor editor = e.RowIndex < 0 || e.RowIndex >= flat.Count ? null : ButtonEditor(e.RowIndex, e.ColumnIndex);
+            if (editor == null) return;
             e.Paint(e.ClipBounds, DataGridViewPaintParts.All);
             Rectangle b = new Rectangle(e.CellBounds.Right - ButtonWidth - 1, e.CellBounds.Top + 1, ButtonWidth, e.CellBounds.Height - 3);
             ControlPaint.DrawButton(e.Graphics, b, ButtonState.Flat);
@@ -381,9 +383,15 @@ namespace Infragistics.Win.UltraWinGrid
         {
             base.OnCellMouseClick(e);
             if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.Button != MouseButtons.Left) return;
-            if (BandColumn(e.RowIndex, e.ColumnIndex).EditorComponent is UltraWinEditors.UltraTextEditor editor && editor.ButtonsRight.Count > 0
-                && e.X >= GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false).Width - ButtonWidth - 1)
+            UltraWinEditors.UltraTextEditor editor = ButtonEditor(e.RowIndex, e.ColumnIndex);
+            if (editor != null && e.X >= GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false).Width - ButtonWidth - 1)
                 editor.PerformEditorButtonClick(editor.ButtonsRight[0]);
+        }
+
+        /// <summary>The editor with buttons that edits the cell's column, or null.</summary>
+        private UltraWinEditors.UltraTextEditor ButtonEditor(int rowIndex, int columnIndex)
+        {
+            return BandColumn(rowIndex, columnIndex).EditorComponent is UltraWinEditors.UltraTextEditor editor && editor.ButtonsRight.Count > 0 ? editor : null;
         }
 
         internal object CellAt(Point point)
