@@ -126,7 +126,9 @@ namespace GALNEREX.Tests
             var listed = new List<string>();
             Do(() => editor.PerformEditorButtonClick(editor.ButtonsRight[0]), Pick("외과", "GS", listed));
             Assert.Equal(new[] { "GS", "NS", "OS" }, listed);
-            Assert.Equal(new[] { "GS", "외과" }, new[] { Cell(row, "elmtcd"), Cell(row, "elmtnm") });
+            Assert.Equal(new[] { "GS", "외과", "U" }, new[] { Cell(row, "elmtcd"), Cell(row, "elmtnm"), Cell(row, "status") });
+            Click("button4", Yes);
+            Assert.Equal("외과", Elements.Select("itemcd = 'QIOM' and elmtcd = 'GS'").Single()["elmtnm"]);
         }
     }
 }

@@ -44,7 +44,7 @@ namespace GALNEREX.Tests
         [Fact]
         public void AddItem_IsRefusedUnderAParentMarkedDeleted()
         {
-            Select(Grid1, "itemcd", "CTDR").Cells["status"].Value = "D";
+            ((DataRowView)Select(Grid1, "itemcd", "CTDR").ListObject).Row["status"] = "D";
             Click("button7", Ok);
             Assert.Equal(new[] { "상위데이터가 삭제상태일때는 추가할 수 없습니다." }, messages);
             Assert.Equal(7, RowsOf(Grid1, 1).Count());

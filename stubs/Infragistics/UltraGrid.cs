@@ -281,7 +281,7 @@ namespace Infragistics.Win.UltraWinGrid
             CommitUserValue(flat[e.RowIndex].Cells[Columns[e.ColumnIndex].Name], e.Value);
         }
 
-        /// <summary>A user's committed edit that changes the value: into the data row, then AfterCellUpdate.</summary>
+        /// <summary>A user's committed edit that changes the value goes into the cell.</summary>
         private void CommitUserValue(UltraGridCell cell, object value)
         {
             if (ValueText(cell.Column, cell.Value) == ValueText(cell.Column, value)) return;
@@ -292,10 +292,11 @@ namespace Infragistics.Win.UltraWinGrid
             catch (Exception ex) when (ex is ArgumentException || ex is FormatException)
             {
                 MessageBox.Show(ex.Message);
-                return;
             }
-            AfterCellUpdate?.Invoke(this, new CellEventArgs(cell));
         }
+
+        /// <summary>After a cell's value changes, by a user's edit or by code.</summary>
+        internal void RaiseAfterCellUpdate(UltraGridCell cell) => AfterCellUpdate?.Invoke(this, new CellEventArgs(cell));
 
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
         {

@@ -307,8 +307,10 @@ namespace Infragistics.Win.UltraWinGrid
             get => Row.DataRow[Column.Key];
             set
             {
+                object old = Row.DataRow[Column.Key];
                 Row.DataRow[Column.Key] = value ?? DBNull.Value;
                 Row.Grid.RefreshRow(Row);
+                if (!Equals(old, Row.DataRow[Column.Key])) Row.Grid.RaiseAfterCellUpdate(this);
             }
         }
 
