@@ -1,5 +1,6 @@
 using System.Data;
 using System.Linq;
+using Taldavia.Fx.CORE.LIB;
 using Xunit;
 
 namespace GALNEREX.Tests
@@ -17,6 +18,13 @@ namespace GALNEREX.Tests
             Assert.All(RowsOf(Grid1, 1), r => Assert.Equal("-", Cell(r, "status")));
             Assert.Equal("Y", Cell(Row(Grid1, "itemcd", "EIFP", 1), "elmtyn"));
             Assert.Equal("N", Cell(Row(Grid1, "itemcd", "NRQI", 1), "elmtyn"));
+
+            var grid = new BaseUltraGrid();
+            BaseUltraGrid.UltraGrid_Bind_Data.ColCount = 2;
+            BaseUltraGrid.UltraGrid_Bind_Data.ColumnKey = "itemcd, itemnm";
+            BaseUltraGrid.UltraGrid_Bind_Data.HDCaption = "코드^ 명칭";
+            grid.Gv_InitGridView(Grid1.DisplayLayout.Bands[1]);
+            Assert.Equal("명칭", Grid1.DisplayLayout.Bands[1].Columns["itemnm"].Header.Caption);
         }
 
         [Fact]

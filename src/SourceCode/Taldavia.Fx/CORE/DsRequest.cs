@@ -75,6 +75,7 @@ namespace Taldavia.Fx.CORE
             }
             catch (Exception ex) when (ex is WebException || ex is IOException)
             {
+                (ex as WebException)?.Response?.Close();
                 return new DsResponse("-1", ex.Message);
             }
         }

@@ -60,12 +60,12 @@ namespace Taldavia.Fx.CORE.LIB
 
         private static string[] Split(string s, char separator)
         {
-            return (s ?? "").Split(separator);
+            return (s ?? "").Split(separator).Select(v => v.Trim()).ToArray();
         }
 
         private static string At(string[] values, int i)
         {
-            return i < values.Length ? values[i].Trim() : "";
+            return i < values.Length ? values[i] : "";
         }
     }
 
