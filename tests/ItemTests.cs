@@ -80,12 +80,17 @@ namespace GALNEREX.Tests
         [Fact]
         public void DeleteItem_IsRefusedForAnItemWithElementsOrChildren()
         {
+            Items.Rows.Add("ETCX", "기타", null, 3, null, "01", null, null, null, 1);
+            Click("button1");
             Select(Grid1, "itemcd", "EIFP", 1);
             Click("button3", Ok);
             Select(Grid1, "itemcd", "CTDR");
             Click("button3", Ok);
             Assert.Equal(new[] { "요소가 존재하는 항목입니다. 삭제 할 수 없습니다.", "하위 항목이 존재합니다. 삭제 할 수 없습니다." }, messages);
             Assert.All(RowsOf(Grid1, 1).Concat(Grid1.Rows), r => Assert.Equal("-", Cell(r, "status")));
+            Select(Grid1, "itemcd", "ETCX");
+            Click("button3");
+            Assert.Equal("D", Cell(Grid1.ActiveRow, "status"));
         }
 
         [Fact]
@@ -111,6 +116,20 @@ namespace GALNEREX.Tests
             Assert.Equal("N0201", Items.Select("itemcd = 'NRWD'").Single()["lastupdtid"]);
             Assert.Equal("-", Cell(Row(Grid1, "itemcd", "NRNW", 1), "status"));
             Assert.Equal("정상적으로 처리되었습니다.", Find<System.Windows.Forms.StatusBar>("sbMessage").Text);
+        }
+
+        [Fact]
+        public void SaveItems_AddsAChildToTheOnlyItemListed()
+        {
+            foreach (DataRow dr in Items.Select("choirefeflag = '01' AND itemcd <> 'CTDR'")) Items.Rows.Remove(dr);
+            Click("button1");
+            Select(Grid1, "itemcd", "CTDR");
+            Click("button7");
+            Type(Grid1, Grid1.ActiveRow, "itemcd", "CTNW");
+            Type(Grid1, Grid1.ActiveRow, "itemnm", "신규 항목");
+            Click("button2", Yes);
+            Assert.Equal("CTDR", Items.Select("itemcd = 'CTNW'").Single()["upitemcd"]);
+            Assert.Equal("CTDR", Row(Grid1, "itemcd", "CTNW", 1).ParentRow.Cells["itemcd"].Value);
         }
 
         [Fact]

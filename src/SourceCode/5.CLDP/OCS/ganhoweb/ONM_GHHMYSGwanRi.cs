@@ -21,6 +21,7 @@ namespace GALNEREX.OCS.ganhoweb
     public partial class ONM_GHHMYSGwanRi : baseForm
     {
         private UltraGridCell aCell = null;
+        private ContextMenu mnuGrid = null;                 // 마지막 우클릭 메뉴, 다음 우클릭에 해제
 
         public ONM_GHHMYSGwanRi()
         {
@@ -93,7 +94,7 @@ namespace GALNEREX.OCS.ganhoweb
                 BaseUltraGrid.UltraGrid_Bind_Data.HDCaption = "상태^항목코드^항목명^요소코드구분^조회순서^비고^선택조회구분^상위항목코드^최종수정일시^최종수정자^Depth^elmtyn";
                 BaseUltraGrid.UltraGrid_Bind_Data.ColumnStyle = "cbo,,,cbo,,,,,,,,";
                 BaseUltraGrid.UltraGrid_Bind_Data.Width = "60,80,160,80,40,300,0,0,0,0,0,0";
-                BaseUltraGrid.UltraGrid_Bind_Data.CellEditable = "false,true,true,ture,true,true,false,false,false,false,false,false";
+                BaseUltraGrid.UltraGrid_Bind_Data.CellEditable = "false,true,true,true,true,true,false,false,false,false,false,false";
                 BaseUltraGrid.UltraGrid_Bind_Data.CellHAlignment = "center,center,left,center,right,left,,,,,,";
                 BaseUltraGrid.UltraGrid_Bind_Data.Fixed = "true,true,true,true,true,true,false,false,false,false,false,false";
 
@@ -528,7 +529,7 @@ namespace GALNEREX.OCS.ganhoweb
                 }
                 
                 string strRelHierarchyName = "relHierarchy";
-                UltraGridRow row = ultraGrid1.DisplayLayout.Bands[strRelHierarchyName].AddNew();
+                UltraGridRow row = (ultraGrid1.DataSource is DataSet ? ultraGrid1.DisplayLayout.Bands[strRelHierarchyName] : ultraGrid1.DisplayLayout.Bands[0]).AddNew();
                 row.Cells["status"].Value = "I";
                 row.Cells["upitemcd"].Value = upitemcd;
                 row.Cells["depth"].Value = depth;
@@ -567,7 +568,7 @@ namespace GALNEREX.OCS.ganhoweb
                 if (status == "I") 
                 {
                     ultraGrid1.UpdateData();
-                    (ultraGrid1.DataSource as DataSet).Tables[1].Rows.Remove(drSelect);
+                    drSelect.Table.Rows.Remove(drSelect);
                 }
                 else if (status == "U" || status == "D") 
                 {
@@ -583,7 +584,7 @@ namespace GALNEREX.OCS.ganhoweb
 
                     if (depth == "1") 
                     {
-                        if (ultraGrid1.DataSource.GetType().Name == "DataSet" && (ultraGrid1.DataSource as DataSet).Tables[1].Rows.Count > 0) 
+                        if (ultraGrid1.DataSource.GetType().Name == "DataSet" && drSelect.GetChildRows("relHierarchy").Length > 0) 
                         {
                             MessageBoxs.InformationBox("하위 항목이 존재합니다. 삭제 할 수 없습니다.");
                             return;
@@ -611,7 +612,8 @@ namespace GALNEREX.OCS.ganhoweb
                 {
                     if (ultraGrid1.Rows.Count < 1) return;
                     
-                    ContextMenu mnulocal = new ContextMenu();
+                    if (mnuGrid != null) mnuGrid.Dispose();
+                    ContextMenu mnulocal = mnuGrid = new ContextMenu();
                     mnulocal.MenuItems.Add("추가", new EventHandler(button7_Click));
                     mnulocal.MenuItems.Add("삭제", new EventHandler(button3_Click));
                     mnulocal.Show(ultraGrid1, new Point(e.X, e.Y));
@@ -663,7 +665,7 @@ namespace GALNEREX.OCS.ganhoweb
                 htQryInfo.Add("Deleted", "setGHHMList");
                 alChangedRows = new List<Hashtable>();
 
-                alChangedRows = UltraGridHelper.GetChangedRowData((ultraGrid1.DataSource as DataSet), htQryInfo, null);
+                alChangedRows = UltraGridHelper.GetChangedRowData((ultraGrid1.DataSource as DataSet) ?? (ultraGrid1.DataSource as DataTable).DataSet, htQryInfo, null);
                 
                 dsReq = new DsRequest(ClassName);
                 dsReq.commandBulkType = CommandBulkType.Batch_Update;
@@ -713,6 +715,7 @@ namespace GALNEREX.OCS.ganhoweb
                         status = Row.Cells["status"].Value.ToString();
                         if (status == "I" || status == "U" || status == "D")
                         {
+                            rtn = "Y";
                             itemcd = Row.Cells["itemcd"].Value.ToString();
                             itemnm = Row.Cells["itemnm"].Value.ToString();
                             
@@ -741,6 +744,7 @@ namespace GALNEREX.OCS.ganhoweb
                         status = Row.Cells["status"].Value.ToString();
                         if (status == "I" || status == "U" || status == "D")
                         {
+                            rtn = "Y";
                             itemcd = Row.Cells["itemcd"].Value.ToString();
                             itemnm = Row.Cells["itemnm"].Value.ToString();
 
@@ -763,8 +767,6 @@ namespace GALNEREX.OCS.ganhoweb
                     }
 
                     if (rtn == "E") return rtn;
-
-                    rtn = "Y";
                 }
                 else if (ultraGrid1.DataSource.GetType().Name == "DataTable")
                 {
@@ -773,6 +775,7 @@ namespace GALNEREX.OCS.ganhoweb
                         status = Row.Cells["status"].Value.ToString();
                         if (status == "I" || status == "U" || status == "D")
                         {
+                            rtn = "Y";
                             itemcd = Row.Cells["itemcd"].Value.ToString();
                             itemnm = Row.Cells["itemnm"].Value.ToString();
 
@@ -795,8 +798,6 @@ namespace GALNEREX.OCS.ganhoweb
                     }
 
                     if (rtn == "E") return rtn;
-
-                    rtn = "Y";
                 }
 
                 return rtn;
@@ -960,6 +961,7 @@ namespace GALNEREX.OCS.ganhoweb
                 if (e.Button == System.Windows.Forms.MouseButtons.Right)
                 {
                     if (ultraGrid2.Rows.Count < 1) return;
+                    if (mnuGrid != null) mnuGrid.Dispose();
                     drMaster = UltraHelper.GetDataRowToUltraGrid(ultraGrid1);
                     string elmtcdflag = drMaster["elmtcdflag"].ToString();
 
@@ -972,7 +974,7 @@ namespace GALNEREX.OCS.ganhoweb
                         switch (((UltraGridColumn)aCell.Column).ToString())
                         {
                             case "elmtcd":
-                                ContextMenu mnulocal = new ContextMenu();
+                                ContextMenu mnulocal = mnuGrid = new ContextMenu();
                                 mnulocal.MenuItems.Add("추가", new EventHandler(button6_Click));
                                 mnulocal.MenuItems.Add("삭제", new EventHandler(button5_Click));
                                 mnulocal.MenuItems.Add("-");
@@ -996,7 +998,7 @@ namespace GALNEREX.OCS.ganhoweb
                             case "usecd1":
                             case "usecd2":
                             case "usecd3":
-                                mnulocal = new ContextMenu();
+                                mnulocal = mnuGrid = new ContextMenu();
                                 mnulocal.MenuItems.Add("추가", new EventHandler(button6_Click));
                                 mnulocal.MenuItems.Add("삭제", new EventHandler(button5_Click));
                                 mnulocal.MenuItems.Add("-");
@@ -1007,7 +1009,7 @@ namespace GALNEREX.OCS.ganhoweb
                                 mnulocal.Show(ultraGrid2, new Point(e.X, e.Y));
                                 break;
                             default:
-                                mnulocal = new ContextMenu();
+                                mnulocal = mnuGrid = new ContextMenu();
                                 mnulocal.MenuItems.Add("추가", new EventHandler(button6_Click));
                                 mnulocal.MenuItems.Add("삭제", new EventHandler(button5_Click));
                                 mnulocal.Show(ultraGrid2, new Point(e.X, e.Y));
@@ -1596,6 +1598,7 @@ namespace GALNEREX.OCS.ganhoweb
                     status = Row.Cells["status"].Value.ToString();
                     if (status == "I" || status == "U" || status == "D")
                     {
+                        rtn = "Y";
                         itemcd = Row.Cells["itemcd"].Value.ToString();
                         elmtcd = Row.Cells["elmtcd"].Value.ToString();
                         elmtnm = Row.Cells["elmtnm"].Value.ToString();
@@ -1636,8 +1639,6 @@ namespace GALNEREX.OCS.ganhoweb
                 }
 
                 if (rtn == "E") return rtn;
-
-                rtn = "Y";
 
                 return rtn;
             }
