@@ -437,7 +437,6 @@ namespace GALNEREX.OCS.ganhoweb
         private void ultraGrid1_AfterCellUpdate(object sender, CellEventArgs e)
         {
             DataRow dr = null;
-            UltraGrid grid = (UltraGrid)sender;
             try
             {
                 dr = (e.Cell.Row.ListObject as DataRowView).Row;
@@ -464,7 +463,6 @@ namespace GALNEREX.OCS.ganhoweb
         private void ultraGrid2_AfterCellUpdate(object sender, CellEventArgs e)
         {
             DataRow dr = null;
-            UltraGrid grid = (UltraGrid)sender;
             try
             {
                 if (ultraGrid2.ActiveRow == null) return;
@@ -560,10 +558,8 @@ namespace GALNEREX.OCS.ganhoweb
                 drSelect.EndEdit();
 
                 string status = drSelect["status"].ToString();
-                string itemcd = drSelect["itemcd"].ToString();
                 string elmtyn = drSelect["elmtyn"].ToString();
                 string depth = drSelect["depth"].ToString();
-                string upitemcd = drSelect["upitemcd"].ToString();
 
                 if (status == "I") 
                 {
@@ -639,12 +635,12 @@ namespace GALNEREX.OCS.ganhoweb
             Hashtable htQryInfo = null;
             try
             {
-                string k = fItemSaveChk();
-                if (k == "E")
+                string rtn = fItemSaveChk();
+                if (rtn == "E")
                 {
                     return;
                 }
-                if (k == "N")
+                if (rtn == "N")
                 {
                     MessageBoxs.InformationBox("변경된 데이타가 없습니다.");
                     return;
@@ -663,7 +659,6 @@ namespace GALNEREX.OCS.ganhoweb
                 htQryInfo.Add("Added", "setGHHMList");
                 htQryInfo.Add("Modified", "setGHHMList");
                 htQryInfo.Add("Deleted", "setGHHMList");
-                alChangedRows = new List<Hashtable>();
 
                 alChangedRows = UltraGridHelper.GetChangedRowData((ultraGrid1.DataSource as DataSet) ?? (ultraGrid1.DataSource as DataTable).DataSet, htQryInfo, null);
                 
@@ -831,7 +826,6 @@ namespace GALNEREX.OCS.ganhoweb
         private void fGrid2AddRow(string pGubun)
         {
             DataRow drSelect = null;
-            DataRow drSelect2 = null;
             try
             {
                 drSelect = UltraHelper.GetDataRowToUltraGrid(ultraGrid1);
@@ -854,8 +848,6 @@ namespace GALNEREX.OCS.ganhoweb
                     return;
                 }
                 int iRowIndex = UltraHelper.GetActiveRowIndex(ultraGrid2);
-                
-                drSelect2 = UltraHelper.GetDataRowToUltraGrid(ultraGrid2);
 
                 UltraGridRow row = ultraGrid2.DisplayLayout.Bands[0].AddNew();
                 row.Cells["itemcd"].Value = itemcd;
@@ -917,7 +909,7 @@ namespace GALNEREX.OCS.ganhoweb
                 drSelect.EndEdit();
 
                 string status = drSelect["status"].ToString();
-                string elmtcd = drSelect["itemcd"].ToString();
+                string itemcd = drSelect["itemcd"].ToString();
                 
                 if (status == "I") 
                 {
@@ -929,7 +921,7 @@ namespace GALNEREX.OCS.ganhoweb
                 }
                 else 
                 {
-                    if (elmtcd == "EIFP" || elmtcd == "QIOM")
+                    if (itemcd == "EIFP" || itemcd == "QIOM")
                     {
                         drSelect["status"] = "D";
                     }
@@ -954,7 +946,6 @@ namespace GALNEREX.OCS.ganhoweb
         private void ultraGrid2_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             DataRow drMaster = null;
-            DataRow drSelect = null;
             try
             {
                 if (aCell != null) aCell = null;
@@ -965,13 +956,12 @@ namespace GALNEREX.OCS.ganhoweb
                     drMaster = UltraHelper.GetDataRowToUltraGrid(ultraGrid1);
                     string elmtcdflag = drMaster["elmtcdflag"].ToString();
 
-                    drSelect = UltraHelper.GetDataRowToUltraGrid(ultraGrid2);
                     UIElement elem = ultraGrid2.DisplayLayout.UIElement.ElementFromPoint(new Point(e.X, e.Y));
                     aCell = elem.GetContext(typeof(UltraGridCell)) as UltraGridCell;
 
                     if (aCell != null)
                     {
-                        switch (((UltraGridColumn)aCell.Column).ToString())
+                        switch (aCell.Column.ToString())
                         {
                             case "elmtcd":
                                 ContextMenu mnulocal = mnuGrid = new ContextMenu();
@@ -1088,7 +1078,7 @@ namespace GALNEREX.OCS.ganhoweb
                 {
                     if (aCell != null)
                     {
-                        htVal.Add("aCell", ((UltraGridColumn)aCell.Column).ToString());
+                        htVal.Add("aCell", aCell.Column.ToString());
                     }
                 }
 
@@ -1126,7 +1116,6 @@ namespace GALNEREX.OCS.ganhoweb
         {
             Hashtable ht = null;
             DataRow drSelect = null;
-            List<DataRow> listSelect = null;
 
             try
             {
@@ -1187,7 +1176,7 @@ namespace GALNEREX.OCS.ganhoweb
                 {
                     if (aCell != null)
                     {
-                        htVal.Add("aCell", ((UltraGridColumn)aCell.Column).ToString());
+                        htVal.Add("aCell", aCell.Column.ToString());
                     }
                 }
 
@@ -1285,7 +1274,7 @@ namespace GALNEREX.OCS.ganhoweb
                 {
                     if (aCell != null)
                     {
-                        htVal.Add("aCell", ((UltraGridColumn)aCell.Column).ToString());
+                        htVal.Add("aCell", aCell.Column.ToString());
                     }
                 }
 
@@ -1391,7 +1380,7 @@ namespace GALNEREX.OCS.ganhoweb
                 {
                     if (aCell != null)
                     {
-                        htVal.Add("aCell", ((UltraGridColumn)aCell.Column).ToString());
+                        htVal.Add("aCell", aCell.Column.ToString());
                     }
                 }
 
@@ -1411,15 +1400,15 @@ namespace GALNEREX.OCS.ganhoweb
 
         private void fICD10Search(Hashtable htParam)
         {
-            Hashtable hlCommon = null;
+            Hashtable htCommon = null;
 
             try
             {
-                hlCommon = new Hashtable();
-                hlCommon.Add("jobgbn", "1"); // 질병 코드(1), 상병 코드(2), 진단 코드(3)
-                hlCommon.Add("srtgbn", "1"); // "코드순"(1), "조회순"(2) 정렬
-                hlCommon.Add("srhtxt", ""); //  ICD10코드 검색어
-                hlCommon.Add("cond1", "");
+                htCommon = new Hashtable();
+                htCommon.Add("jobgbn", "1"); // 질병 코드(1), 상병 코드(2), 진단 코드(3)
+                htCommon.Add("srtgbn", "1"); // "코드순"(1), "조회순"(2) 정렬
+                htCommon.Add("srhtxt", ""); //  ICD10코드 검색어
+                htCommon.Add("cond1", "");
 
                 clsCommonPopUp.OpenPopUp(null,       // 타이틀명
                                          "OPR_TWBunSeokICD10SangByeongCodeHelp",     // COMMON폴더에 있는 파일이름 호출
@@ -1430,7 +1419,7 @@ namespace GALNEREX.OCS.ganhoweb
                                          "",             // 조회창초기화면 면제율
                                          null,           // 과 조건 넣을 때-필수 아님
                                          null,           // ※주의 요양기관번호찾아올때
-                                         hlCommon,       // 조회창에 추가로 넘길 파라메타
+                                         htCommon,       // 조회창에 추가로 넘길 파라메타
                                          htParam,        // 조회창 호출한 곳으로 넘겨는 파라메타
                                          this.fICD10Search_Callback); //  Call Back Method
             }
@@ -1514,12 +1503,12 @@ namespace GALNEREX.OCS.ganhoweb
 
             try
             {
-                string k = fElmtSaveChk();
-                if (k == "E")
+                string rtn = fElmtSaveChk();
+                if (rtn == "E")
                 {
                     return;
                 }
-                if (k == "N")
+                if (rtn == "N")
                 {
                     MessageBoxs.InformationBox("변경된 데이타가 없습니다.");
                     return;
@@ -1549,7 +1538,6 @@ namespace GALNEREX.OCS.ganhoweb
                 htParamadd.Add("itemcd", vUltraGridRow.Cells["itemcd"].Value.ToString());
                 htParamadd.Add("userid", TaldaviaInfo.session.userid);
 
-                alChangedRows = new List<Hashtable>();
                 alChangedRows = UltraGridHelper.GetChangedRowData2((ultraGrid2.DataSource as DataTable), htQryInfo, htParamadd, htDateFormat);
 
                 dsReq = new DsRequest(ClassName);
