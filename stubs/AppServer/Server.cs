@@ -78,7 +78,7 @@ namespace AppServer
         public DataSet Handle(DataSet req)
         {
             DataRow h = req.Tables["header"].Rows[0];
-            string cmd = S(h, "commandid"), user = S(h, "userid");
+            string cmd = Value(h, "commandid"), user = Value(h, "userid");
             DataTable pt = req.Tables["param"];
             DataRow p = pt != null && pt.Rows.Count > 0 ? pt.Rows[0] : null;
             switch (cmd)
@@ -92,46 +92,46 @@ namespace AppServer
                 case "DeptCodeHelp": return Help(p, "depts", "deptcd", "deptnm", "deptcd");
                 case "OPI_CSuGaJoHoiHelp": return Help(p, "sugas", "calcscorcd", "hngnm", "calcscorcd");
                 case "OPR_TWBunSeokICD10SangByeongCodeHelp":
-                    return Help(p, "icd10", "code", "name1", S(p, "srtgbn") == "2" ? "name1" : "code");
+                    return Help(p, "icd10", "code", "name1", Value(p, "srtgbn") == "2" ? "name1" : "code");
                 default: return Result("-1", "알 수 없는 commandid 입니다 : " + cmd);
             }
         }
 
         DataSet CommonCode(DataRow p)
         {
-            var flags = S(p, "codeflag").Split(',').Select(f => f.Trim()).ToList();
-            string useyn = S(p, "useyn");
+            var flags = Value(p, "codeflag").Split(',').Select(f => f.Trim()).ToList();
+            string useyn = Value(p, "useyn");
             DataTable src = Data.Tables["commoncode"];
             var rows = src.Select("", "codeflag, bascode")
-                .Where(r => flags.Contains(S(r, "codeflag")) && (useyn == "" || S(r, "useyn") == useyn));
+                .Where(r => flags.Contains(Value(r, "codeflag")) && (useyn == "" || Value(r, "useyn") == useyn));
             return Result("0", "", Shape(src, "codeflag,bascode,bascdnm,useyn", rows, null));
         }
 
         DataSet ItemList(DataRow p)
         {
-            string flag = S(p, "cond1");
+            string flag = Value(p, "cond1");
             DataTable src = Data.Tables["items"], els = Data.Tables["elements"];
-            var rows = src.Select("", "depth, refeseq, itemcd").Where(r => S(r, "choirefeflag") == flag);
+            var rows = src.Select("", "depth, refeseq, itemcd").Where(r => Value(r, "choirefeflag") == flag);
             return Result("0", "", Shape(src, "status,itemcd,itemnm,elmtcdflag,refeseq,remk,choirefeflag,upitemcd,lastupdtdt,lastupdtid,depth,elmtyn", rows,
-                (n, r) => n["elmtyn"] = els.Rows.Cast<DataRow>().Any(e => S(e, "itemcd") == S(r, "itemcd")) ? "Y" : "N"));
+                (n, r) => n["elmtyn"] = els.Rows.Cast<DataRow>().Any(e => Value(e, "itemcd") == Value(r, "itemcd")) ? "Y" : "N"));
         }
 
         DataSet ElementList(DataRow p)
         {
-            string date = S(p, "cond1"), item = S(p, "cond2");
+            string date = Value(p, "cond1"), item = Value(p, "cond2");
             DataTable src = Data.Tables["elements"];
-            var rows = src.Select("", "refeseq, elmtcd").Where(r => S(r, "itemcd") == item &&
-                (date == "" || string.CompareOrdinal(S(r, "fromdd"), date) <= 0 && string.CompareOrdinal(date, S(r, "todd")) <= 0));
+            var rows = src.Select("", "refeseq, elmtcd").Where(r => Value(r, "itemcd") == item &&
+                (date == "" || string.CompareOrdinal(Value(r, "fromdd"), date) <= 0 && string.CompareOrdinal(date, Value(r, "todd")) <= 0));
             return Result("0", "", Shape(src, "status,elmtcd,elmtnm,usecd1,usecd2,usecd3,usecd4,usecd5,refeseq,fromdd,todd,remk,elmtcdcp,lastupdtdt,lastupdtid,itemcd,fromddcp", rows,
                 (n, r) => { n["elmtcdcp"] = r["elmtcd"]; n["fromddcp"] = r["fromdd"]; }));
         }
 
         DataSet Help(DataRow p, string table, string code, string name, string sort)
         {
-            string txt = S(p, "srhtxt");
+            string txt = Value(p, "srhtxt");
             DataTable src = Data.Tables[table];
             var rows = src.Select("", sort).Where(r => txt == "" ||
-                S(r, code).IndexOf(txt, StringComparison.OrdinalIgnoreCase) >= 0 || S(r, name).IndexOf(txt, StringComparison.OrdinalIgnoreCase) >= 0);
+                Value(r, code).IndexOf(txt, StringComparison.OrdinalIgnoreCase) >= 0 || Value(r, name).IndexOf(txt, StringComparison.OrdinalIgnoreCase) >= 0);
             return Result("0", "", Shape(src, code + "," + name, rows, null));
         }
 
@@ -148,19 +148,19 @@ namespace AppServer
         void SetItem(DataSet ds, DataRow r, string user)
         {
             DataTable t = ds.Tables["items"];
-            string flag = S(r, "choirefeflag"), cd = S(r, "itemcd");
-            DataRow found = Find(t, x => S(x, "choirefeflag") == flag && S(x, "itemcd") == cd);
-            Apply(t, r, user, S(r, "status"), found, found, "이미 등록된 항목코드입니다 : " + cd, "항목코드를 찾을 수 없습니다 : " + cd);
+            string flag = Value(r, "choirefeflag"), cd = Value(r, "itemcd");
+            DataRow found = Find(t, x => Value(x, "choirefeflag") == flag && Value(x, "itemcd") == cd);
+            Apply(t, r, user, Value(r, "status"), found, found, "이미 등록된 항목코드입니다 : " + cd, "항목코드를 찾을 수 없습니다 : " + cd);
         }
 
         void SetElement(DataSet ds, DataRow r, string user)
         {
             DataTable t = ds.Tables["elements"];
-            string item = S(r, "itemcd"), cd = S(r, "elmtcd"), from = S(r, "fromdd");
-            DataRow dup = Find(t, x => S(x, "itemcd") == item && S(x, "elmtcd") == cd && S(x, "fromdd") == from);
-            DataRow old = Find(t, x => S(x, "itemcd") == item && S(x, "elmtcd") == S(r, "elmtcdcp") && S(x, "fromdd") == S(r, "fromddcp"));
-            Apply(t, r, user, S(r, "status"), old, dup, "이미 등록된 요소입니다 : " + cd + " (" + from + ")",
-                "요소를 찾을 수 없습니다 : " + S(r, "elmtcdcp") + " (" + S(r, "fromddcp") + ")");
+            string item = Value(r, "itemcd"), cd = Value(r, "elmtcd"), from = Value(r, "fromdd");
+            DataRow dup = Find(t, x => Value(x, "itemcd") == item && Value(x, "elmtcd") == cd && Value(x, "fromdd") == from);
+            DataRow old = Find(t, x => Value(x, "itemcd") == item && Value(x, "elmtcd") == Value(r, "elmtcdcp") && Value(x, "fromdd") == Value(r, "fromddcp"));
+            Apply(t, r, user, Value(r, "status"), old, dup, "이미 등록된 요소입니다 : " + cd + " (" + from + ")",
+                "요소를 찾을 수 없습니다 : " + Value(r, "elmtcdcp") + " (" + Value(r, "fromddcp") + ")");
         }
 
         // old = the stored row the request names (U/D), dup = a stored row already holding the new key.
@@ -186,7 +186,7 @@ namespace AppServer
             foreach (DataColumn c in dst.Table.Columns)
             {
                 if (!src.Table.Columns.Contains(c.ColumnName)) continue;
-                string v = S(src, c.ColumnName);
+                string v = Value(src, c.ColumnName);
                 dst[c] = v == "" ? DBNull.Value : Convert.ChangeType(v, c.DataType, CultureInfo.InvariantCulture);
             }
             dst["lastupdtdt"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
@@ -228,7 +228,7 @@ namespace AppServer
         }
 
         // Missing column or DBNull reads as "".
-        static string S(DataRow r, string col)
+        static string Value(DataRow r, string col)
         {
             return r == null || !r.Table.Columns.Contains(col) || r.IsNull(col) ? "" : r[col].ToString();
         }
