@@ -127,8 +127,14 @@ namespace GALNEREX.Tests
             Do(() => editor.PerformEditorButtonClick(editor.ButtonsRight[0]), Pick("외과", "GS", listed));
             Assert.Equal(new[] { "GS", "NS", "OS" }, listed);
             Assert.Equal(new[] { "GS", "외과", "U" }, new[] { Cell(row, "elmtcd"), Cell(row, "elmtnm"), Cell(row, "status") });
+
+            Click("button6", Pick("", "OS"));
+            var saved = Row(Grid2, "elmtcd", "NS");
+            RightClick(Grid2, saved.Cells["usecd2"], "부서코드 조회", Pick("", "MC"));
+            Assert.Equal(new[] { "I", "MC", "U" }, new[] { Cell(Row(Grid2, "elmtcd", "OS"), "status"), Cell(saved, "usecd2"), Cell(saved, "status") });
             Click("button4", Yes);
             Assert.Equal("외과", Elements.Select("itemcd = 'QIOM' and elmtcd = 'GS'").Single()["elmtnm"]);
+            Assert.Equal("MC", Elements.Select("itemcd = 'QIOM' and elmtcd = 'NS'").Single()["usecd2"]);
         }
     }
 }

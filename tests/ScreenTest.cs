@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -78,6 +79,24 @@ namespace GALNEREX.Tests
         protected void Click(string button, params Action<Form>[] modalAnswers)
         {
             Do(() => Find<Button>(button).PerformClick(), modalAnswers);
+        }
+
+        /// <summary>Right-clicks the cell through the grid's MouseDown, as a user's click reaches it, and picks the entry of the menu it shows.</summary>
+        protected void RightClick(UltraGrid grid, UltraGridCell cell, string entry, params Action<Form>[] modalAnswers)
+        {
+            Rectangle at = grid.GetCellDisplayRectangle(grid.Columns[cell.Column.Key].Index, RowsOf(grid).ToList().IndexOf(cell.Row), false);
+            Do(() =>
+            {
+                // Mono's menu runs its own loop, where timers don't tick; a posted call picks the entry, as Mono does on a click.
+                grid.BeginInvoke((Action)(() =>
+                {
+                    ContextMenu menu = (ContextMenu)screen.GetType().GetField("mnuGrid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen);
+                    typeof(ContextMenu).GetMethod("Hide", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(menu, null);
+                    menu.MenuItems.Cast<MenuItem>().Single(m => m.Text == entry).PerformClick();
+                }));
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Right, 1, at.X + 5, at.Y + 5, 0) });
+            }, modalAnswers);
         }
 
         protected static Action<Form> Press(DialogResult result) => f => f.DialogResult = result;

@@ -467,7 +467,7 @@ namespace GALNEREX.OCS.ganhoweb
             {
                 if (ultraGrid2.ActiveRow == null) return;
 
-                dr = (ultraGrid2.ActiveRow.ListObject as DataRowView).Row;
+                dr = (e.Cell.Row.ListObject as DataRowView).Row;
                 if (dr == null) return;
                 dr.EndEdit();
 
