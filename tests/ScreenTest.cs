@@ -84,7 +84,7 @@ namespace GALNEREX.Tests
         /// <summary>Right-clicks the cell through the grid's MouseDown, as a user's click reaches it, and picks the entry of the menu it shows.</summary>
         protected void RightClick(UltraGrid grid, UltraGridCell cell, string entry, params Action<Form>[] modalAnswers)
         {
-            Rectangle at = grid.GetCellDisplayRectangle(grid.Columns[cell.Column.Key].Index, RowsOf(grid).ToList().IndexOf(cell.Row), false);
+            Rectangle at = grid.GetCellDisplayRectangle(grid.Columns[cell.Column.Key].Index, cell.Row.Index, false);
             Do(() =>
             {
                 // Mono's menu runs its own loop, where timers don't tick; a posted call picks the entry, as Mono does on a click.
